@@ -25,7 +25,7 @@ namespace DotNetNuke.Modules.CashBook.Components
     /// </history>
     /// -----------------------------------------------------------------------------
 
-    public class CashLine : ContentItem
+    public partial class CashLine : ContentItem
     {
         #region "Private Members"
 
@@ -45,26 +45,6 @@ namespace DotNetNuke.Modules.CashBook.Components
         #endregion
 
         #region "Public Properties"
-
-        public int LineId { get; set; }
-
-        public DateTime TransDate { get; set; }
-
-        public string WhoFrom { get; set; }
-
-        public string WhoTo { get; set; }
-
-        public string Reason { get; set; }
-
-        public string WhoFor { get; set; }
-
-        public float AmountIn { get; set; }
-
-        public float AmountOut { get; set; }
-
-        public bool Posted { get; set; }
-
-        public int ModuleId { get; set; }
 
         public int CreatedByUserId { get; set; }
 

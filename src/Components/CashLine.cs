@@ -8,7 +8,7 @@ namespace DotNetNuke.Modules.CashBook.Components
     /// Derives from ContentItem, so a line can be passed where a content item is expected.
     /// </summary>
     [Serializable]
-    public class CashLine : Entities.Content.ContentItem
+    public partial class CashLine : Entities.Content.ContentItem
     {
         private int _lineId;
         /// <summary>
@@ -22,9 +22,8 @@ namespace DotNetNuke.Modules.CashBook.Components
         private string _whoFor;
         private double? _cashOut;
         private double? _cashIn;
-        private int _posted;
+        private bool _posted;
         private int _moduleId;
-        private int _contentItemId;
 
         public int LineId
         {
@@ -82,7 +81,7 @@ namespace DotNetNuke.Modules.CashBook.Components
         /// AddCashLine always stores 0 here; only UpdateCashLine writes the value held on the
         /// object.
         /// </summary>
-        public int Posted
+        public bool Posted
         {
             get { return _posted; }
             set { _posted = value; }
@@ -92,12 +91,6 @@ namespace DotNetNuke.Modules.CashBook.Components
         {
             get { return _moduleId; }
             set { _moduleId = value; }
-        }
-
-        public int ContentItemId
-        {
-            get { return _contentItemId; }
-            set { _contentItemId = value; }
         }
 
         public TermCollection Terms

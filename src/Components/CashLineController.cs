@@ -29,6 +29,8 @@ namespace DotNetNuke.Modules.CashBook.Components
 
         public static void DeleteCashLine(int LineId)
         {
+            Taxonomy.Content _contentController = new Taxonomy.Content();
+            _contentController.DeleteContentItem(GetCashLine(LineId));
             Data.DataProvider.Instance().DeleteCashLine(LineId);
         }
 

@@ -1,8 +1,9 @@
 using System;
+using DotNetNuke.Entities.Modules;
 
 namespace DotNetNuke.Modules.CashBook.Components
 {
-    public class FeatureController
+    public class FeatureController : IUpgradeable
     {
         /// <summary>
         /// Returns "Success" for every version string, so the upgrade log gets a result even though

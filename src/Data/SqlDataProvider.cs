@@ -160,7 +160,7 @@ namespace DotNetNuke.Modules.CashBook.Data
                 new SqlParameter("@ContentItemId", t.ContentItemId),
                 new SqlParameter("@CreatedByUserId", t.CreatedByUserId),
                 new SqlParameter("@CreatedOnDate", t.CreatedOnDate),
-                new SqlParameter("@LastModifiedByUserId", t.LastModifiedByUserID),
+                new SqlParameter("@LastModifiedByUserId", t.LastModifiedByUserId),
                 new SqlParameter("@LastModifiedOnDate", t.LastModifiedOnDate));
         }
 
