@@ -294,6 +294,7 @@ namespace DotNetNuke.Modules.CashBook
             Response.ContentType = "application/pdf";
             Response.AddHeader("Content-Disposition", string.Format("attachment;filename=CashBook-{0}.pdf", DateTime.Now.ToShortDateString()));
             Response.BinaryWrite(ms.ToArray());
+            Response.End();
         }
 
         #endregion
