@@ -21,12 +21,12 @@ namespace DotNetNuke.Modules.CashBook
         {
             get
             {
-                // Missing "tid" gives -1. A value that is not a whole number, or is out of Int32
-                // range, makes Convert.ToInt32 throw instead of returning -1.
+                // Missing "tid", or a value that is not a whole number in Int32 range, gives -1.
                 string s = Request.QueryString["tid"];
+                int lineId;
 
-                if (s != null)
-                    return Convert.ToInt32(s);
+                if (s != null && Int32.TryParse(s, out lineId))
+                    return lineId;
                 else
                     return -1;
             }

@@ -13,6 +13,7 @@
         <asp:TextBox ID="linetextbox" runat="server" />
         <dnn:Label ID="transdatelabel" runat="server" Text="Date" />
         <asp:TextBox ID="transdatetextbox" runat="server" />
+        <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="transdatetextbox" ValidationGroup="Entry" Display="Dynamic" ErrorMessage="Enter a date." />
         <asp:CompareValidator ID="CompareValidator1" runat="server" ControlToValidate="transdatetextbox" Operator="DataTypeCheck" Type="Date" ValidationGroup="Entry" Display="Dynamic" ErrorMessage="Enter a date." />
     </asp:Panel>
     <asp:Panel ID="CashInPanel" runat="server">

@@ -135,7 +135,9 @@ namespace DotNetNuke.Modules.CashBook
         /// <param name="e"></param>
         protected void numrows_OnTextChanged(object sender, System.EventArgs e)
         {
-            CashBookPager.PageSize = Convert.ToInt32(numrowstxtbox.Text);
+            int rows;
+            if (Int32.TryParse(numrowstxtbox.Text, out rows) && rows > 0)
+                CashBookPager.PageSize = rows;
             listbutton_Click(sender, e);
         }
 
@@ -147,6 +149,8 @@ namespace DotNetNuke.Modules.CashBook
         protected void submitbutton_Click(object sender, System.EventArgs e)
         {
             CashLine item;
+            if (!Page.IsValid)
+                return;
             // if its update
             if (LineId > 0)
             {
@@ -173,8 +177,8 @@ namespace DotNetNuke.Modules.CashBook
                 item.WhoTo       = whototextbox.Text.Trim();
                 item.Reason      = reasontextbox.Text.Trim();
                 item.WhoFor      = whofortextbox.Text.Trim();
-                item.AmountIn    = (amtintextbox.Text != String.Empty) ? Convert.ToSingle(amtintextbox.Text.Trim()) : Convert.ToSingle("0.00");
-                item.AmountOut   = (amtouttextbox.Text != String.Empty) ? Convert.ToSingle(amtouttextbox.Text.Trim()) : Convert.ToSingle("0.00"); 
+                item.AmountIn    = (amtintextbox.Text.Trim() != String.Empty) ? Convert.ToSingle(amtintextbox.Text.Trim()) : Convert.ToSingle("0.00");
+                item.AmountOut   = (amtouttextbox.Text.Trim() != String.Empty) ? Convert.ToSingle(amtouttextbox.Text.Trim()) : Convert.ToSingle("0.00"); 
                 item.Posted      = false;
                 item.ModuleId    = ModuleId;
                 item.CreatedByUserId = UserId;
@@ -284,13 +288,15 @@ namespace DotNetNuke.Modules.CashBook
             }
             catch (Exception ex)
             {
-                Response.Write(ex.Message);
+                Exceptions.ProcessModuleLoadException(this, ex);
+                return;
             }
             Bio.Add(table);
             Paragraph footline = new Paragraph("CashBook, a DNN Module from Example School, Sample City, Philippines - Copyright 2012", footfont);
             Bio.Add(footline);
             Bio.Close();
 
+            Response.Clear();
             Response.ContentType = "application/pdf";
             Response.AddHeader("Content-Disposition", string.Format("attachment;filename=CashBook-{0}.pdf", DateTime.Now.ToShortDateString()));
             Response.BinaryWrite(ms.ToArray());
