@@ -20,8 +20,8 @@ namespace DotNetNuke.Modules.CashBook.Components
         private string _whoTo;
         private string _reason;
         private string _whoFor;
-        private double? _cashOut;
-        private double? _cashIn;
+        private double? _amountOut;
+        private double? _amountIn;
         private bool _posted;
         private int _moduleId;
 
@@ -61,20 +61,16 @@ namespace DotNetNuke.Modules.CashBook.Components
             set { _whoFor = value; }
         }
 
-        /// <summary>
-        /// AmountIn is stored in _cashIn and AmountOut in _cashOut; the field names do not match
-        /// the property names.
-        /// </summary>
         public double? AmountIn
         {
-            get { return _cashIn; }
-            set { _cashIn = value; }
+            get { return _amountIn; }
+            set { _amountIn = value; }
         }
 
         public double? AmountOut
         {
-            get { return _cashOut; }
-            set { _cashOut = value; }
+            get { return _amountOut; }
+            set { _amountOut = value; }
         }
 
         /// <summary>
@@ -99,8 +95,7 @@ namespace DotNetNuke.Modules.CashBook.Components
             {
                 // A new controller is built on every read, so each read fetches the term set
                 // afresh.
-                Taxonomy.Controller _taxonomyController = new Taxonomy.Controller();
-                return _taxonomyController.GetCashLineTerms();
+                return new Taxonomy.Controller().GetCashLineTerms();
             }
         }
     }
