@@ -119,9 +119,9 @@ namespace DotNetNuke.Modules.CashBook
             Total cbtotal = CashLineController.TotalCashBook(ModuleId);
             if (cbtotal != null)
             {
-                TotalInlbl.Text = Convert.ToString(cbtotal.TotalIn.ToString("N", NumberFormatInfo.CurrentInfo));
-                TotalOutlbl.Text = Convert.ToString(cbtotal.TotalOut.ToString("N", NumberFormatInfo.CurrentInfo));
-                Balancelbl.Text = Convert.ToSingle(cbtotal.Balance).ToString("N", NumberFormatInfo.CurrentInfo);
+                TotalInlbl.Text = cbtotal.TotalIn.ToString("N", NumberFormatInfo.CurrentInfo);
+                TotalOutlbl.Text = cbtotal.TotalOut.ToString("N", NumberFormatInfo.CurrentInfo);
+                Balancelbl.Text = cbtotal.Balance.ToString("N", NumberFormatInfo.CurrentInfo);
             }
             CashBookList.DataSource = CashLineController.GetCashBook(ModuleId);
             CashBookList.DataBind();
@@ -211,28 +211,28 @@ namespace DotNetNuke.Modules.CashBook
         protected void prtButton_OnClick(object sender, EventArgs e)
         {
             // page_size as its printed on a portrait sheet
-            Document Bio = new Document(iTextSharp.text.PageSize.A4, 50, 50, 50, 50);
+            Document document = new Document(iTextSharp.text.PageSize.A4, 50, 50, 50, 50);
             MemoryStream ms = new MemoryStream();
             // set the output to the MemoryStream
-            PdfWriter.GetInstance(Bio, ms);
+            PdfWriter.GetInstance(document, ms);
             // open to write
-            Bio.Open();
+            document.Open();
 
             // Setting fonts for the report
-            Font headfont = FontFactory.GetFont("Arial", 18, 1);
-            Font subfont = FontFactory.GetFont("Arial", 14, 1);
-            Font tbheadfont = FontFactory.GetFont("Arial", 8, 1);
+            Font headfont = FontFactory.GetFont("Arial", 18, Font.BOLD);
+            Font subfont = FontFactory.GetFont("Arial", 14, Font.BOLD);
+            Font tbheadfont = FontFactory.GetFont("Arial", 8, Font.BOLD);
             Font tbsubheadfont = FontFactory.GetFont("Arial", 8, Font.ITALIC);
-            Font bodyfont = FontFactory.GetFont("Arial", 8, 0);
+            Font bodyfont = FontFactory.GetFont("Arial", 8, Font.NORMAL);
             Font footfont = FontFactory.GetFont("Arial", 7, Font.ITALIC);
 
-            Bio.Add(new Paragraph("CashBook Detail Report", headfont));
+            document.Add(new Paragraph("CashBook Detail Report", headfont));
 
             /// INSERT logo on first page only
-            iTextSharp.text.Image jpg = iTextSharp.text.Image.GetInstance(Server.MapPath("/Portals/" + PortalId.ToString() + "/" + PortalSettings.LogoFile.ToString()));
-            jpg.SetAbsolutePosition(280, 770);
-            jpg.ScaleAbsoluteWidth(240);
-            Bio.Add(jpg);
+            iTextSharp.text.Image logo = iTextSharp.text.Image.GetInstance(Server.MapPath("/Portals/" + PortalId.ToString() + "/" + PortalSettings.LogoFile));
+            logo.SetAbsolutePosition(280, 770);
+            logo.ScaleAbsoluteWidth(240);
+            document.Add(logo);
 
             // set the PdfPTable from the dataset
             PdfPTable table = new PdfPTable(8);
@@ -245,7 +245,7 @@ namespace DotNetNuke.Modules.CashBook
             float[] widths = new float[] { 0.4f, 1f, 1f, 1f, 2.8f, 1f, 0.9f, 0.9f };
             table.SetWidths(widths);
             table.HeaderRows = 2;
-            celltitle.HorizontalAlignment = 1; // Align Center
+            celltitle.HorizontalAlignment = Element.ALIGN_CENTER;
             table.SpacingBefore = 30.0f;
             table.SpacingAfter = 10.0f;
             table.AddCell(celltitle);
@@ -268,21 +268,19 @@ namespace DotNetNuke.Modules.CashBook
                     while (dr.Read())
                     {
                         table.AddCell(new Phrase(dr[0].ToString(), bodyfont));
-                        DateTime _TransDate = DateTime.Parse(dr[1].ToString());
-                        string _dtstransdate = _TransDate.ToShortDateString();
-                        table.AddCell(new Phrase(_dtstransdate, bodyfont));
+                        table.AddCell(new Phrase(DateTime.Parse(dr[1].ToString()).ToShortDateString(), bodyfont));
                         table.AddCell(new Phrase(dr[2].ToString(), bodyfont));
                         table.AddCell(new Phrase(dr[3].ToString(), bodyfont));
                         table.AddCell(new Phrase(dr[4].ToString(), bodyfont));
                         table.AddCell(new Phrase(dr[5].ToString(), bodyfont));
 
-                        PdfPCell ctTotalIn = new PdfPCell(new Phrase(((System.Data.IDataRecord)dr)[7].ToString().Remove(((System.Data.IDataRecord)dr)[7].ToString().Length - 2), bodyfont));
-                        ctTotalIn.HorizontalAlignment = Element.ALIGN_RIGHT;
-                        table.AddCell(ctTotalIn);
+                        PdfPCell cellAmountIn = new PdfPCell(new Phrase(dr[7].ToString().Remove(dr[7].ToString().Length - 2), bodyfont));
+                        cellAmountIn.HorizontalAlignment = Element.ALIGN_RIGHT;
+                        table.AddCell(cellAmountIn);
 
-                        PdfPCell ctTotalOut = new PdfPCell(new Phrase(((System.Data.IDataRecord)dr)[6].ToString().Remove(((System.Data.IDataRecord)dr)[6].ToString().Length - 2), bodyfont));
-                        ctTotalOut.HorizontalAlignment = Element.ALIGN_RIGHT;
-                        table.AddCell(ctTotalOut);
+                        PdfPCell cellAmountOut = new PdfPCell(new Phrase(dr[6].ToString().Remove(dr[6].ToString().Length - 2), bodyfont));
+                        cellAmountOut.HorizontalAlignment = Element.ALIGN_RIGHT;
+                        table.AddCell(cellAmountOut);
                     }
                 }
             }
@@ -291,10 +289,10 @@ namespace DotNetNuke.Modules.CashBook
                 Exceptions.ProcessModuleLoadException(this, ex);
                 return;
             }
-            Bio.Add(table);
+            document.Add(table);
             Paragraph footline = new Paragraph("CashBook, a DNN Module from Example School, Sample City, Philippines - Copyright 2012", footfont);
-            Bio.Add(footline);
-            Bio.Close();
+            document.Add(footline);
+            document.Close();
 
             Response.Clear();
             Response.ContentType = "application/pdf";
