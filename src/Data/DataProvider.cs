@@ -57,7 +57,7 @@ namespace DotNetNuke.Modules.CashBook.Data
                 connectionString = defaultProvider.Attributes["connectionString"];
             }
             IDbConnection connection = new System.Data.SqlClient.SqlConnection();
-            connection.ConnectionString = connectionString.ToString();
+            connection.ConnectionString = connectionString;
             // The connection is returned already open. The caller owns it and must close or
             // dispose it.
             connection.Open();

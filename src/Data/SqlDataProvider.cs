@@ -117,8 +117,8 @@ namespace DotNetNuke.Modules.CashBook.Data
         {
             // Calls the stored procedure NamePrefix + "GetCashBook"; the caller must close the
             // returned reader.
-            return (IDataReader) SqlHelper.ExecuteReader(ConnectionString, NamePrefix + "GetCashBook",
-                                                         new SqlParameter("@ModuleId", ModuleId));
+            return SqlHelper.ExecuteReader(ConnectionString, NamePrefix + "GetCashBook",
+                                           new SqlParameter("@ModuleId", ModuleId));
         }
 
         /// <summary>
@@ -126,8 +126,8 @@ namespace DotNetNuke.Modules.CashBook.Data
         /// </summary>
         public override IDataReader GetCashLine(int LineId)
         {
-            return (IDataReader) SqlHelper.ExecuteReader(ConnectionString, NamePrefix + "GetCashLine",
-                                                         new SqlParameter("@LineId", LineId));
+            return SqlHelper.ExecuteReader(ConnectionString, NamePrefix + "GetCashLine",
+                                           new SqlParameter("@LineId", LineId));
         }
 
         /// <summary>
@@ -135,8 +135,8 @@ namespace DotNetNuke.Modules.CashBook.Data
         /// </summary>
         public override IDataReader TotalCashBook(int ModuleId)
         {
-            return (IDataReader) SqlHelper.ExecuteReader(ConnectionString, NamePrefix + "TotalCashBook",
-                                                         new SqlParameter("@ModuleId", ModuleId));
+            return SqlHelper.ExecuteReader(ConnectionString, NamePrefix + "TotalCashBook",
+                                           new SqlParameter("@ModuleId", ModuleId));
         }
 
         /// <summary>
