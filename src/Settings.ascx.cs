@@ -9,7 +9,7 @@ namespace DotNetNuke.Modules.CashBook
     /// </summary>
     public class Settings : CashBookSettingsBase
     {
-        #region IActionable Members
+        #region ModuleSettingsBase Members
 
         /// <summary>
         /// LoadSettings loads the settings from the Database and displays them
